@@ -134,7 +134,13 @@ namespace calc_z_p_byIntgrl
 
 		private void buttonCalcP_Click(object sender, System.EventArgs e)
 		{
-			double num = double.Parse(this.textBoxZ.Text);
+			double num;
+			// z must parse.
+			if (!double.TryParse(this.textBoxZ.Text, out num))
+			{
+				System.Windows.Forms.MessageBox.Show("Invalid value for z");
+				return;
+			}
 			double num2 = Module1.lg(num);
 			// While the result is written, stateZ at 0 keeps textBoxP_TextChanged from clearing
 			// textBoxZ.

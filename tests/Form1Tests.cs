@@ -15,6 +15,28 @@ namespace calc_z_p_byIntgrl.Tests
 			((System.Windows.Forms.Button)form.Controls[name]).PerformClick();
 		}
 
+		// Clicks, closing the message box that the click shows; false if none was shown.
+		private static bool ClickShowsMessage(Form1 form, string name)
+		{
+			bool shown = false;
+			using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
+			{
+				timer.Interval = 100;
+				timer.Tick += delegate
+				{
+					System.Windows.Forms.FormCollection open = System.Windows.Forms.Application.OpenForms;
+					if (open[open.Count - 1] != form)
+					{
+						shown = true;
+						open[open.Count - 1].Close();
+					}
+				};
+				timer.Start();
+				Form1Tests.Click(form, name);
+			}
+			return shown;
+		}
+
 		[Xunit.Fact]
 		public void CloseClosesTheForm()
 		{
@@ -32,6 +54,10 @@ namespace calc_z_p_byIntgrl.Tests
 				Form1Tests.Click(form, "buttonCalcP");
 				Xunit.Assert.Equal("0.02500", form.Controls["textBoxP"].Text);
 				Xunit.Assert.Equal("1.96", form.Controls["textBoxZ"].Text);
+				// A z that doesn't parse shows a message and writes no p.
+				form.Controls["textBoxZ"].Text = "";
+				Xunit.Assert.True(Form1Tests.ClickShowsMessage(form, "buttonCalcP"));
+				Xunit.Assert.Equal("", form.Controls["textBoxP"].Text);
 			}
 		}
 
