@@ -1,6 +1,3 @@
-using System.Runtime.InteropServices;
-using System;
-
 namespace calc_z_p_byIntgrl
 {
 	public class Form1 : System.Windows.Forms.Form
@@ -193,7 +190,7 @@ namespace calc_z_p_byIntgrl
 			this.stateZ = 1;
 		}
 
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		protected override void Dispose(bool disposing)
 		{
 			if (disposing)
 			{
