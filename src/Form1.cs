@@ -44,11 +44,7 @@ namespace calc_z_p_byIntgrl
 		{
 			if (this.components != null)
 			{
-				System.IDisposable disposable = this.components;
-				if (disposable != null)
-				{
-					disposable.Dispose();
-				}
+				this.components.Dispose();
 			}
 		}
 
