@@ -25,15 +25,15 @@ namespace calc_z_p_byIntgrl
 		public Form1()
 		{
 			// Disposes the partly built form if InitializeComponent throws.
-			bool flag = false;
+			bool initialized = false;
 			try
 			{
 				this.InitializeComponent();
-				flag = true;
+				initialized = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!initialized)
 				{
 					base.Dispose(true);
 				}
@@ -127,34 +127,32 @@ namespace calc_z_p_byIntgrl
 
 		private void buttonCalcP_Click(object sender, System.EventArgs e)
 		{
-			double num;
+			double z;
 			// z must parse.
-			if (!double.TryParse(this.textBoxZ.Text, out num))
+			if (!double.TryParse(this.textBoxZ.Text, out z))
 			{
 				System.Windows.Forms.MessageBox.Show("Invalid value for z");
 				return;
 			}
-			double num2 = Module1.lg(num);
 			// While the result is written, stateZ at 0 keeps textBoxP_TextChanged from clearing
 			// textBoxZ.
 			this.stateZ = 0;
-			this.textBoxP.Text = num2.ToString("F5");
+			this.textBoxP.Text = Module1.lg(z).ToString("F5");
 			this.stateZ = 1;
 		}
 
 		private void buttonCalcZ_Click(object sender, System.EventArgs e)
 		{
-			double num;
+			double p;
 			// p must parse and lie strictly inside (0, 1).
-			if (!double.TryParse(this.textBoxP.Text, out num) || num <= 0.0 || num >= 1.0)
+			if (!double.TryParse(this.textBoxP.Text, out p) || p <= 0.0 || p >= 1.0)
 			{
 				System.Windows.Forms.MessageBox.Show("Invalid value for p");
 				return;
 			}
-			double num2 = Module1.lh(num);
 			// Same guard reversed: the written z must not clear textBoxP.
 			this.stateP = 0;
-			this.textBoxZ.Text = num2.ToString("F5");
+			this.textBoxZ.Text = Module1.lh(p).ToString("F5");
 			this.stateP = 1;
 		}
 
